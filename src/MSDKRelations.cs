@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Result of a friends or relation query, built from the SDK's JSON callback.
+/// </summary>
+public class MSDKRelations
+{
+    public int flag;
+    public string desc;
+    public List<MSDKPersonInfo> persons;
+    public string extInfo;
+
+    public static MSDKRelations relationsFromJson(string json)
+    {
+        var dict = Prime31.JsonExtensions.dictionaryFromJson(json);
+        if (dict == null)
+            return new MSDKRelations(){ flag=-1 };
+
+        var dict2 = Prime31.JsonExtensions.dictionaryFromJson(json);
+        return relationsFromDictionary((Dictionary<string, object>)dict2);
+    }
+
+    static MSDKRelations relationsFromDictionary(Dictionary<string, object> dict)
+    {
+        MSDKRelations tencentPerson = new MSDKRelations();
+
+        if (dict.ContainsKey("flag"))
+            tencentPerson.flag = int.Parse(dict["flag"].ToString());
+        if (dict.ContainsKey("desc"))
+            tencentPerson.desc = dict["desc"].ToString();
+        if (dict.ContainsKey("persons"))
+            tencentPerson.persons = MSDKPersonInfo.personInfosFromJson(dict["persons"].ToString());
+        if (dict.ContainsKey("extInfo"))
+            tencentPerson.extInfo = dict["extInfo"].ToString();
+
+        return tencentPerson;
+    }
+
+    public override string ToString()
+    {
+        // Also used when persons is null, so an empty or missing list prints "count: 0".
+        string message = "count: 0";
+        if (persons != null && persons.Count > 0)
+        {
+            message = string.Format("count: {0}, persons: ", persons.Count);
+            foreach (MSDKPersonInfo person in persons)
+            {
+                message += person.ToString();
+            }
+        }
+        return string.Format("<MSDKRelations> extInfo: {0}, flag: {1}, desc: {2}, persons: {3}", extInfo, flag, desc, message);
+    }
+
+}
