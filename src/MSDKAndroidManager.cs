@@ -3,11 +3,11 @@ using System.Collections.Generic;
 
 public class MSDKAndroidManager : MonoBehaviour
 {
-	public static event System.Action<Msdk.LoginRet> didOnLoginEvent;
+	public static event System.Action<MSDKUserInfo> didOnLoginEvent;
 
-	public static event System.Action<Msdk.RelationRet> didOnRelationEvent;
+	public static event System.Action<MSDKRelations> didOnRelationEvent;
 
-	public static event System.Action<Msdk.ShareRet> didOnShareEvent;
+	public static event System.Action<MSDKShareResult> didOnShareEvent;
 	
 	public static event System.Action<string> didOnPaymentSuccessfulEvent;
 
@@ -21,11 +21,11 @@ public class MSDKAndroidManager : MonoBehaviour
 	
 	private static MSDKAndroidManager sharedInstance;
 
-	public Msdk.LoginRet tencentUserInfo;
+	public MSDKUserInfo tencentUserInfo;
 
-	public Msdk.PersonInfo tencentUserDetailInfo;
+	public MSDKPersonInfo tencentUserDetailInfo;
 
-	public List<Msdk.PersonInfo> tencentGameFriendDetailInfo;
+	public List<MSDKPersonInfo> tencentGameFriendDetailInfo;
 	
 	/// <summary>
 	/// Finds the object named "MSDKAndroidManager" on first use. If none exists this returns null,
@@ -73,7 +73,7 @@ public class MSDKAndroidManager : MonoBehaviour
 			
 			// Only updated when a login listener exists, so without one tencentUserInfo keeps the
 			// previous login.
-			tencentUserInfo = Msdk.LoginRet.ParseJson(result);
+			tencentUserInfo = MSDKUserInfo.userInfoFromJson(result);
 			didOnLoginEvent(tencentUserInfo);
 		}
 	}
@@ -84,7 +84,7 @@ public class MSDKAndroidManager : MonoBehaviour
 		Debug.Log("Login MSDK: relation:" + result);
 		if (didOnRelationEvent != null)
 		{
-			Msdk.RelationRet ret = Msdk.RelationRet.ParseJson(result);
+			MSDKRelations ret = MSDKRelations.relationsFromJson(result);
 			didOnRelationEvent(ret);
 		}
 	}
@@ -104,7 +104,7 @@ public class MSDKAndroidManager : MonoBehaviour
 	{
 		if(didOnShareEvent != null)
 		{
-			Msdk.ShareRet ret = Msdk.ShareRet.ParseJson(result);
+			MSDKShareResult ret = MSDKShareResult.shareResultFromJson(result);
 			didOnShareEvent(ret);
 		}
 	}
