@@ -99,7 +99,7 @@ public class MSDKIOSBinding
     public static void getGameFriendsInfo()
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform != (int)MSDKPlatform.GUEST)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform != (int)MSDKPlatform.GUEST)
             _msdkGetGameFriendsInfo();
 #endif
     }
@@ -107,7 +107,7 @@ public class MSDKIOSBinding
     public static void shareToWeixinGameFriend(string fopenid, string title, string description)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
             shareToWeixinGameFriend(fopenid, title, description, String.Empty, String.Empty, String.Empty);
 #endif
     }
@@ -115,7 +115,7 @@ public class MSDKIOSBinding
     public static void shareToWeixinGameFriend(string fopenid, string title, string description, string mediaid, string extinfo, string media_tag_name)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
             _msdkShareToWeixinGameFriend(fopenid, title, description, mediaid, extinfo, media_tag_name);
 #endif
     }
@@ -128,7 +128,7 @@ public class MSDKIOSBinding
     public static void shareToWeixinFriend(string title, string description, string media_tag_name, string thumbImgData, int thumbImgDataLen, string messageExt)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
             _msdkShareToWeixinFriend(title, description, media_tag_name, thumbImgData, thumbImgDataLen, messageExt);
 #endif
     }
@@ -141,7 +141,7 @@ public class MSDKIOSBinding
     public static void shareToWeixinWithPhoto(MSDKWechatScene scene, string mediaTagName, string messageExt, string messageAction, ShareType shareType, string description, string name)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
             _msdkShareToWeixinWithPhoto(scene, mediaTagName, messageExt, messageAction, shareType, description, name);
 #endif
     }
@@ -154,7 +154,7 @@ public class MSDKIOSBinding
     public static void shareToWeixinWithURL(MSDKWechatScene scene, string title, string desc, string url, string mediaTagName, string thumbImgData, int thumbImgDataLen, string messageExt)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.WECHAT)
             _msdkShareToWeixinWithURL(scene, title, desc, url, mediaTagName, thumbImgData, thumbImgDataLen, messageExt);
 #endif
     }
@@ -167,7 +167,7 @@ public class MSDKIOSBinding
     public static void shareToQQGameFriend(int act, string fopenid, string title, string summary, string targetUrl, string imgUrl, string previewText, string gameTag, string extMsdkInfo)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.QQ)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.QQ)
             _msdkShareToQQGameFriend(act, fopenid, title, summary, targetUrl, imgUrl, previewText, gameTag, extMsdkInfo);
 #endif
     }
@@ -175,7 +175,7 @@ public class MSDKIOSBinding
     public static void shareToQQ(MSDKQQScene scene, string title, string description, string url, string imgData)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.QQ)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.QQ)
             _msdkShareToQQ((int)scene, title, description, url, imgData, 0);
 #endif
     }
@@ -183,7 +183,7 @@ public class MSDKIOSBinding
     public static void shareToQQWithPhoto(MSDKQQScene scene, ShareType shareType, string description, string name)
     {
 #if UNITY_IPHONE
-        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKAndroidManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.QQ)
+        if (Application.platform == RuntimePlatform.IPhonePlayer && MSDKIOSManager.instance.tencentUserInfo.platform == (int)MSDKPlatform.QQ)
             _msdkShareToQQWithPhoto(scene, shareType, description, name);
 #endif
     }
