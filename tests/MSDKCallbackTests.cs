@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using UnityEngine;
 using Xunit;
 
 public class MSDKAndroidCallbackTests
@@ -79,6 +81,20 @@ public class MSDKIOSCallbackTests
         Scene.Send<MSDKIOSManager>("didOnLoginNotify", """{"flag":0,"platform":2,"open_id":"D"}""");
         Assert.Same(raised, MSDKIOSManager.instance.tencentUserInfo);
         Assert.Equal((0, (int)MSDKPlatform.QQ, "D"), (raised.flag, raised.platform, raised.open_id));
+#if UNITY_IPHONE
+        // On an iPhone the binding lets a QQ share through to the native call, which this machine
+        // lacks, and stops a WeChat share, by the login held here.
+        Application.platform = RuntimePlatform.IPhonePlayer;
+        try
+        {
+            Assert.Throws<DllNotFoundException>(() => MSDKIOSBinding.shareToQQ(MSDKQQScene.Session, "t", "d", "u", "i"));
+            MSDKIOSBinding.shareToWeixinFriend("t", "d", "i", 1);
+        }
+        finally
+        {
+            Application.platform = RuntimePlatform.LinuxEditor;
+        }
+#endif
     }
 
     [Fact]
