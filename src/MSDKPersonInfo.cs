@@ -26,9 +26,8 @@ public class MSDKPersonInfo
         if (dict == null)
             return new MSDKPersonInfo(){ openId = System.String.Empty };
 
-        // Parses the JSON a second time; dict and dict2 come from the same input.
-        var dict2 = Prime31.JsonExtensions.dictionaryFromJson(json);
-        return personInfoFromDictionary((Dictionary<string, object>)dict2);
+        // Parses the JSON a second time.
+        return personInfoFromDictionary(Prime31.JsonExtensions.dictionaryFromJson(json));
     }
 
     /// <summary>

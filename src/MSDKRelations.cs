@@ -16,8 +16,7 @@ public class MSDKRelations
         if (dict == null)
             return new MSDKRelations(){ flag=-1 };
 
-        var dict2 = Prime31.JsonExtensions.dictionaryFromJson(json);
-        return relationsFromDictionary((Dictionary<string, object>)dict2);
+        return relationsFromDictionary(Prime31.JsonExtensions.dictionaryFromJson(json));
     }
 
     static MSDKRelations relationsFromDictionary(Dictionary<string, object> dict)

@@ -14,8 +14,7 @@ public class MSDKShareResult
         if (dict == null)
             return new MSDKShareResult(){ flag=-1 };
 
-        var dict2 = Prime31.JsonExtensions.dictionaryFromJson(json);
-        return shareResultFromDictionary((Dictionary<string, object>)dict2);
+        return shareResultFromDictionary(Prime31.JsonExtensions.dictionaryFromJson(json));
     }
 
     static MSDKShareResult shareResultFromDictionary(Dictionary<string, object> dict)

@@ -23,8 +23,7 @@ public class MSDKUserInfo
         if (dict == null)
             return new MSDKUserInfo(){ flag=-1 };
 
-        var dict2 = Prime31.JsonExtensions.dictionaryFromJson(json);
-        return userInfoFromDictionary((Dictionary<string, object>)dict2);
+        return userInfoFromDictionary(Prime31.JsonExtensions.dictionaryFromJson(json));
     }
 
     static MSDKUserInfo userInfoFromDictionary(Dictionary<string, object> dict)
