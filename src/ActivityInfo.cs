@@ -11,8 +11,8 @@ public class ActivityInfo {
     public static List<ActivityInfo> activitiesInfoFromJson( string json ) {
         List<ActivityInfo> activities = new List<ActivityInfo>();
 
-        var dict = json.listFromJson();
-        if( null==dict )
+        var list = json.listFromJson();
+        if( null==list )
         {
             #if DEBUG
             Debug.Log("!!!!!ERROR Failed to parse json in activitiesInfoFromJson: " + json );
@@ -20,7 +20,7 @@ public class ActivityInfo {
             return activities;
         }
 
-        foreach( Dictionary<string,object> item in dict )
+        foreach( Dictionary<string,object> item in list )
         {
             activities.Add( activityInfoFromDictionary( item ) );
         }

@@ -12,8 +12,8 @@ public class ActivityTaskInfo {
     public static List<ActivityTaskInfo> activityTasksInfoFromJson( string json, string progressT, string finishedT ) {
         List<ActivityTaskInfo> taskinfos = new List<ActivityTaskInfo>();
         
-        var dict = json.listFromJson();
-        if( null==dict )
+        var list = json.listFromJson();
+        if( null==list )
         {
             #if DEBUG
             Debug.Log("!!!!!ERROR Failed to parse json in activityTasksInfoFromJson: " + json );
@@ -24,7 +24,7 @@ public class ActivityTaskInfo {
         char[] progress = progressT.ToCharArray();
         char[] finished = finishedT.ToCharArray();
         int i = 0;
-        foreach( Dictionary<string,object> item in dict )
+        foreach( Dictionary<string,object> item in list )
         {
             taskinfos.Add( activityTaskInfoFromDictionary( item, progress[i], finished[i] ) );
             i++;

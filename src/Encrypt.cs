@@ -33,7 +33,7 @@ public class Encrypt
     public string DecryptString(string toDecrypt) {
 
         byte[] keyArray = UTF8Encoding.UTF8.GetBytes(cKey);
-        byte[] toEncryptArray = Convert.FromBase64String(toDecrypt);
+        byte[] toDecryptArray = Convert.FromBase64String(toDecrypt);
 
         RijndaelManaged rDel = new RijndaelManaged();
         rDel.Key = keyArray;
@@ -42,7 +42,7 @@ public class Encrypt
        
         ICryptoTransform cTransform = rDel.CreateDecryptor();
 
-        byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+        byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
         return UTF8Encoding.UTF8.GetString(resultArray );
 

@@ -15,15 +15,15 @@ public class LeaderboardResult {
     public static List<LeaderboardResult> leaderboardsInfoFromJson(string json) {
 		List<LeaderboardResult> leaderboards = new List<LeaderboardResult>();
         
-        var dict = json.listFromJson();
-        if (null == dict) {
+        var list = json.listFromJson();
+        if (null == list) {
 #if DEBUG
             Debug.Log("!!!!!ERROR Failed to parse json in leaderboardsInfoFromJson: " + json);
 #endif
 			return leaderboards;
         }
         
-        foreach (Dictionary<string,object> item in dict) {
+        foreach (Dictionary<string,object> item in list) {
 			leaderboards.Add(leaderboardInfoFromDictionary(item));
         }
         

@@ -21,18 +21,18 @@ public class MSDKRelations
 
     static MSDKRelations relationsFromDictionary(Dictionary<string, object> dict)
     {
-        MSDKRelations tencentPerson = new MSDKRelations();
+        MSDKRelations tencentRelations = new MSDKRelations();
 
         if (dict.ContainsKey("flag"))
-            tencentPerson.flag = int.Parse(dict["flag"].ToString());
+            tencentRelations.flag = int.Parse(dict["flag"].ToString());
         if (dict.ContainsKey("desc"))
-            tencentPerson.desc = dict["desc"].ToString();
+            tencentRelations.desc = dict["desc"].ToString();
         if (dict.ContainsKey("persons"))
-            tencentPerson.persons = MSDKPersonInfo.personInfosFromJson(dict["persons"].ToString());
+            tencentRelations.persons = MSDKPersonInfo.personInfosFromJson(dict["persons"].ToString());
         if (dict.ContainsKey("extInfo"))
-            tencentPerson.extInfo = dict["extInfo"].ToString();
+            tencentRelations.extInfo = dict["extInfo"].ToString();
 
-        return tencentPerson;
+        return tencentRelations;
     }
 
     public override string ToString()

@@ -10,15 +10,15 @@ public class PlayerBackendAward {
     public static List<PlayerBackendAward> awardsInfoFromJson(string json) {
 		List<PlayerBackendAward> awards = new List<PlayerBackendAward>();
         
-        var dict = json.listFromJson();
-        if (null == dict) {
+        var list = json.listFromJson();
+        if (null == list) {
 #if DEBUG
             Debug.Log("!!!!!ERROR Failed to parse json in awardsInfoFromJson: " + json);
 #endif
 			return awards;
         }
         
-        foreach (Dictionary<string,object> item in dict) {
+        foreach (Dictionary<string,object> item in list) {
 			awards.Add(awardInfoFromDictionary(item));
         }
         

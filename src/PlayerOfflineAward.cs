@@ -17,30 +17,30 @@ public class PlayerOfflineAward {
 			#if DEBUG
 			Debug.Log("!!!!!ERROR Failed to parse json in PlayerOfflineAwardInfoFromJson: " + json );
 			#endif
-			PlayerOfflineAward person = new PlayerOfflineAward();
-			person.ret = 1;
-            return person;
+			PlayerOfflineAward award = new PlayerOfflineAward();
+			award.ret = 1;
+            return award;
         }
-        return personInfoFromDictionary( json.dictionaryFromJson() );
+        return awardFromDictionary( json.dictionaryFromJson() );
     }
     
-    private static PlayerOfflineAward personInfoFromDictionary( Dictionary<string,object> dict )
+    private static PlayerOfflineAward awardFromDictionary( Dictionary<string,object> dict )
     {
-		PlayerOfflineAward personinfo = new PlayerOfflineAward();
+		PlayerOfflineAward award = new PlayerOfflineAward();
 
         if( dict.ContainsKey( "ret" ) )
-			personinfo.ret = int.Parse( dict["ret"].ToString() );
+			award.ret = int.Parse( dict["ret"].ToString() );
 		if( dict.ContainsKey( "diamonds" ) )
-			personinfo.diamonds = int.Parse( dict["diamonds"].ToString() );
+			award.diamonds = int.Parse( dict["diamonds"].ToString() );
         if( dict.ContainsKey( "relics" ) )
-			personinfo.relics = int.Parse( dict["relics"].ToString() );
+			award.relics = int.Parse( dict["relics"].ToString() );
         if( dict.ContainsKey( "gold" ) )
-			personinfo.gold = double.Parse( dict["gold"].ToString() );
+			award.gold = double.Parse( dict["gold"].ToString() );
         if( dict.ContainsKey( "consumeprice" ) )
-			personinfo.consumeprice = float.Parse( dict["consumeprice"].ToString() );
+			award.consumeprice = float.Parse( dict["consumeprice"].ToString() );
         if( dict.ContainsKey( "desc" ) )
-			personinfo.desc = dict["desc"].ToString();
+			award.desc = dict["desc"].ToString();
         
-        return personinfo;
+        return award;
     }
 }
