@@ -44,10 +44,7 @@ public class ZallavoWechatIOS {
 		// Off iOS this returns an empty string, never null.
 		if (Application.platform == RuntimePlatform.IPhonePlayer) 
 		{ 
-			
-			string value = Unity3dGetClipBoardContent();
-			
-			return value; 
+			return Unity3dGetClipBoardContent();
 		} 
 		return string.Empty;
 	}
